@@ -1,12 +1,17 @@
+using System;
+
 namespace InsertionSortAlgorithm
 {
     class Program
     {
         /// <summary>
-        /// Does nothing yet; the sort is never called from here.
+        /// Registers the assembly for coverage, then sorts the integer arguments and prints them on one line.
         /// </summary>
         static void Main(string[] args)
         {
+            Microsoft.VisualStudio.Coverage.Init_ca22facc4407649fc6180cb89e6896ba.Register();
+            int[] numbers = Array.ConvertAll(args, int.Parse);
+            Console.WriteLine(string.Join(" ", InsertionSort.Sort(numbers)));
         }
     }
 }
