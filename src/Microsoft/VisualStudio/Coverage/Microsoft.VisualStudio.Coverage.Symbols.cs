@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 namespace Microsoft.VisualStudio.Coverage
 {
     /// <summary>
@@ -47,16 +46,15 @@ namespace Microsoft.VisualStudio.Coverage
         /// The native DLL must be loadable at call time, or DllNotFoundException is thrown.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("VSCover100", EntryPoint = "VSCoverRegisterAssembly", CharSet = System.Runtime.InteropServices.CharSet.Auto), System.Security.SuppressUnmanagedCodeSecurity]
-        public static extern uint VSCoverRegisterAssembly([System.Runtime.InteropServices.In] ulong[] symToken, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string assembyIdGuid);
+        public static extern uint VSCoverRegisterAssembly([System.Runtime.InteropServices.In] ulong[] symToken, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string assemblyIdGuid);
 
         public static void Register()
         {
             if (!m_Registered)
             {
-                uint num = VSCoverRegisterAssembly(m_vscov, "34363aef-4973-4601-a6b5-e243605c27d8");
                 // Registration counts as done unless the native call returns all bits set
                 // (0xFFFFFFFF); otherwise later calls retry.
-                m_Registered = (~num != 0u);
+                m_Registered = ~VSCoverRegisterAssembly(m_vscov, "34363aef-4973-4601-a6b5-e243605c27d8") != 0u;
             }
         }
     }
