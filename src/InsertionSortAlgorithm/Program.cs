@@ -9,7 +9,7 @@ namespace InsertionSortAlgorithm
         /// </summary>
         static void Main(string[] args)
         {
-            Microsoft.VisualStudio.Coverage.Init_ca22facc4407649fc6180cb89e6896ba.Register();
+            Microsoft.VisualStudio.Coverage.AssemblyRegistration.Register();
             int[] numbers = Array.ConvertAll(args, int.Parse);
             Console.WriteLine(string.Join(" ", InsertionSort.Sort(numbers)));
         }

@@ -12,7 +12,7 @@ namespace InsertionSortAlgorithm.Tests
             string output = EntryPoint.Run(typeof(Program).Assembly, "", "5", "3", "9", "1", "3");
 
             Assert.Equal("1 3 3 5 9\n", output);
-            Assert.True(Init_ca22facc4407649fc6180cb89e6896ba.m_Registered);
+            Assert.True(AssemblyRegistration.m_Registered);
         }
 
         [Fact]

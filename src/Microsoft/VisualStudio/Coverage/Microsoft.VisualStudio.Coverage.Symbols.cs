@@ -3,7 +3,7 @@ namespace Microsoft.VisualStudio.Coverage
     /// <summary>
     /// Registers this assembly with the native coverage library on first use.
     /// </summary>
-    internal class Init_ca22facc4407649fc6180cb89e6896ba
+    internal class AssemblyRegistration
     {
         public static bool m_Registered;
 
