@@ -2,7 +2,6 @@ using System;
 
 namespace Ex._05.InsertionSortAlgorithm
 {
-    using System;
     using System.Text;
 
     class InsertionSortApp
