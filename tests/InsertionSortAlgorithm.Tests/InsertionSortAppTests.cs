@@ -16,7 +16,7 @@ namespace InsertionSortAlgorithm.Tests
         }
 
         [Fact]
-        public void CommentedRules()
+        public void ArrayRulesAndBadCount()
         {
             Ex._05.InsertionSortAlgorithm.Array unfilled = new Ex._05.InsertionSortAlgorithm.Array(3);
             unfilled.Insert(5);
